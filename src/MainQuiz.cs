@@ -59,7 +59,7 @@ public class MainQuiz : MonoBehaviour {
 
 	public void showSettingDialog()
 	{
-		GameObject.Find("Setting").SetActive(true);
+		GameObject.Find("SettingPanel").transform.FindChild("Setting").gameObject.SetActive(true);
 	}
 
 	public void hideSettingDialog()
