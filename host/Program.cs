@@ -41,11 +41,12 @@ public static class Program {
 		}
 		else if (words[0] == "slide" && last > 0 && Number(name.Substring(last + 1), out value)) {
 			GameObject o = GameObject.Find(name.Substring(0, last));
-			if (o == null || o.GetComponent<UISlider>() == null) {
+			UISlider slider = o == null ? null : o.GetComponent<UISlider>();
+			if (slider == null) {
 				Console.WriteLine("no active slider named " + name.Substring(0, last));
 				return;
 			}
-			o.GetComponent<UISlider>().value = value;
+			slider.value = value;
 		}
 		else if (words[0] == "wait" && Number(name, out value)) {
 			float end = Time.time + value;
