@@ -52,7 +52,6 @@ public static class Scenes {
 		runnerCtl.runner1 = Sprite("Runner1", main, "");
 		runnerCtl.runner2 = Sprite("Runner2", main, "");
 		runnerCtl.runner3 = Sprite("Runner3", main, "");
-		runnerCtl.hideRunner();
 		blockerCtl.blocker = Sprite("Blocker", main, "blocker");
 		GameObject btnSetting = Button("BtnSetting", main);
 		btnSetting.AddComponent<UISprite>().spriteName = "setting";

@@ -57,9 +57,9 @@ public class RunnerCtl : MonoBehaviour {
 		chooseRunner ();   //初始化
 		// Placed after chooseRunner so the sprites are already swapped when the figures appear at
 		// their start positions.
-		runner1.transform.localPosition=new Vector3 (-214, 0, 0);
-		runner2.transform.localPosition = new Vector3 (214, 0, 0);
-		runner3.transform.localPosition = new Vector3 (640, 0, 0);
+		runner1.transform.localPosition=runner1StartPositon;
+		runner2.transform.localPosition = runner2StartPositon;
+		runner3.transform.localPosition = runner3StartPositon;
 		runCue = true;
 		//当运动时间到了，停止运动
 		StartCoroutine (waitAndStop());
@@ -113,9 +113,9 @@ public class RunnerCtl : MonoBehaviour {
 		runner1.GetComponent<UISprite> ().depth = 51;
 		runner2.GetComponent<UISprite> ().depth = 51;
 		runner3.GetComponent<UISprite> ().depth = 51;
-		runner1.transform.localPosition=new Vector3 (-214, 0, 0);
-		runner2.transform.localPosition=new Vector3 (214, 0, 0);
-		runner3.transform.localPosition=new Vector3 (640, 0, 0);
+		runner1.transform.localPosition=runner1StartPositon;
+		runner2.transform.localPosition=runner2StartPositon;
+		runner3.transform.localPosition=runner3StartPositon;
 	}
 
 	/// <summary>
