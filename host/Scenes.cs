@@ -14,9 +14,7 @@ public static class Scenes {
 	};
 
 	static void Splash () {
-		GameObject logo = Sprite("Logo", null, "logo");
-		TweenAlpha fadeIn = logo.AddComponent<TweenAlpha>();
-		fadeIn.from = 0f;
+		Sprite("Logo", null, "logo").AddComponent<TweenAlpha>().from = 0f;
 		Make("MainLogo", null).AddComponent<MainLogo>();
 	}
 
@@ -37,8 +35,7 @@ public static class Scenes {
 		GameObject count = Make("Count", main);
 		foreach (string digit in new[] { "3", "2", "1" }) {
 			GameObject label = Label("Count" + digit, count, digit);
-			TweenScale zoom = label.AddComponent<TweenScale>();
-			zoom.from = new Vector3(0.5f, 0.5f, 1f);
+			label.AddComponent<TweenScale>().from = new Vector3(0.5f, 0.5f, 1f);
 			TweenAlpha fade = label.AddComponent<TweenAlpha>();
 			fade.to = 0f;
 			fade.duration = 2f;
